@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace Věž_z_Lega
+{
+    /// <summary>
+    /// Interakční logika pro App.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+}
