@@ -79,13 +79,13 @@ namespace Věž_z_Lega
 
                     bool shouldProceed = true;
                     // Dokud se to dá stavět, staví
-                    while (shouldProceed)
+                    while (shouldProceed && cubes.Any(c => c.Count > 0))
                     {
                         // Vrstva se postaví na vrstvu v závislosti na tom, zdali tam bylo
                         // něco dostavěno
                         layers.Add(new Layer(x, y, layers.Count + 1));
 
-                        foreach (var cube in cubes)
+                        foreach (var cube in cubes.Where(c => c.Count > 0))
                         {
                             Tuple<bool, int[]> temp = layers.Last().TryPlaceP(cube.ToCube());
                             // pokud je true, byla tam možnost umístit danou kostku
@@ -113,17 +113,8 @@ namespace Věž_z_Lega
                             /* Pokud se kostka nevešla, hledá se kostka požadovaného rozměru */
                             else
                             {
-                                int res = -1;
-                                if (temp.Item2[1] == 0)
-                                {
-                                    // pokládá se ve směru y
-                                    res = placeCorrectCube(temp.Item2[0], Int32.MaxValue);
-                                }
-                                else
-                                {
-                                    // pokládá se ve směru x
-                                    res = placeCorrectCube(Int32.MaxValue, temp.Item2[0]);
-                                }
+                                // do volné šířky i hloubky
+                                int res = placeCorrectCube(temp.Item2[0], temp.Item2[1]);
                                 if (res == -1)
                                     shouldProceed = false;
                                 if (res == 1)
@@ -139,6 +130,10 @@ namespace Věž_z_Lega
 
         private int placeCorrectCube(int requiredX, int requiredY)
         {
+            // nulová šířka znamená hotovou řadu, v další se šířka neomezuje
+            if (requiredX == 0)
+                requiredX = Int32.MaxValue;
+
             // hledáme kostku přesně požadovaného rozměru
             Cubes cube =
             cubes.Where(c => c.Count > 0 && ((c.X == requiredX && c.Y == requiredY)
@@ -153,9 +148,9 @@ namespace Věž_z_Lega
                     return -1;
             }
 
-            // pokud je kostka širší než požadovaný rozměr, otočí se
+            // pokud je kostka širší nebo hlubší než požadovaný rozměr, otočí se
             Cube cubeToPlace;
-            if (cube.X > requiredX)
+            if (cube.X > requiredX || cube.Y > requiredY)
                 cubeToPlace = cube.ToCube().RotateCube();
             else
                 cubeToPlace = cube.ToCube();
@@ -186,17 +181,8 @@ namespace Věž_z_Lega
             // požadovaného rozměru
             else
             {
-                int res = -1;
-                if (placeResult.Item2[1] == 0)
-                {
-                    // pokládá se ve směru y
-                    res = placeCorrectCube(placeResult.Item2[0], Int32.MaxValue);
-                }
-                else
-                {
-                    // pokládá se ve směru x
-                    res = placeCorrectCube(Int32.MaxValue, placeResult.Item2[0]);
-                }
+                // do volné šířky i hloubky
+                int res = placeCorrectCube(placeResult.Item2[0], placeResult.Item2[1]);
                 if (res == -1)
                     return -1;
                 if (res == 1)

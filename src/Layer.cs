@@ -27,13 +27,13 @@ namespace Věž_z_Lega
             this.X = x;
             this.Y = y;
             this.Num = num;
-            this.Segments = new bool[x][];
+            this.Segments = new bool[y][];
             filledSegments = 0;
             filledLayers = 0;
             this.Cubes = new List<CubeInLayer>();
-            for(int i = 0; i < x; i++)
+            for(int i = 0; i < y; i++)
             {
-                Segments[i] = new bool[y];
+                Segments[i] = new bool[x];
             }
         }
 
@@ -71,15 +71,10 @@ namespace Věž_z_Lega
             {
                 return new Tuple<bool, int[]>(true, new int [] { count - cube.X, lay, start });
             }
-            // vrať direction
+            // vrať volnou šířku i hloubku
             else
             {
-                int direction = count < cube.X ? 0 : 1;
-
-                if (count < cube.X)
-                    return new Tuple<bool, int[]>(false, new int[] { count, direction });
-                else
-                    return new Tuple<bool, int[]>(false, new int[] { Y - filledLayers, direction });
+                return new Tuple<bool, int[]>(false, new int[] { count, Y - filledLayers });
             }
         }
 
@@ -92,12 +87,6 @@ namespace Věž_z_Lega
             // přemístí se do pozice
             Cubes.Add(cube.PlaceCube(x, y));
 
-            // Pokud jsme se dostali vpravo, posuneme se do další vrstvy
-            if (x + cube.X == X)
-            {
-                filledLayers++;
-            }
-
             // označí místa, kam kostka přišla
             for (int i = 0; i < cube.Y; i++)
             {
@@ -106,6 +95,12 @@ namespace Věž_z_Lega
                     Segments[x + i][y + j] = true;
                     filledSegments++;
                 }
+            }
+
+            // Pokud jsme se dostali vpravo, posuneme se do další vrstvy
+            while (filledLayers < Y && Array.TrueForAll(Segments[filledLayers], s => s))
+            {
+                filledLayers++;
             }
 
             List<LayerState> returnValues = new List<LayerState>();

@@ -27,6 +27,34 @@ namespace Věž_z_Lega
         }
 
         [Fact]
+        public void TowerP()
+        {
+            Assert.Equal("4 4 P\n1 1 1 R 2x4\n1 1 3 R 2x4\n2 1 1 R 2x4\n2 1 3 B 2x2\n2 3 3 B 2x2\n3 1 1 B 2x2\n3 1 3 B 2x2\n",
+                Build("4 4 P\nR 4X2 x x x 3\nB 2X2 x x x 4\n"));
+        }
+
+        [Fact]
+        public void BaseNotSquareTurnsBricks()
+        {
+            Assert.Equal("4 2 P\n1 1 1 B 4x1\n1 2 1 B 4x1\n2 1 1 B 4x1\n2 2 1 B 4x1\n",
+                Build("4 2 P\nB 4X1 x x x 4\n"));
+        }
+
+        [Fact]
+        public void LayerThatCannotBeFilledEndsTower()
+        {
+            Assert.Equal("3 3 P\n1 1 1 R 1x2\n1 1 2 R 1x2\n1 1 3 R 1x2\n1 3 1 R 2x1\n",
+                Build("3 3 P\nR 2X1 x x x 10\n"));
+        }
+
+        [Fact]
+        public void EveryColourAndEmptyLine()
+        {
+            Assert.Equal("4 4 P\n1 1 1 A 2x2\n1 1 3 R 2x2\n1 3 1 G 2x2\n1 3 3 B 2x2\n2 1 1 Y 2x2\n",
+                Build("4 4 P\nA 2X2 x x x 1\nR 2X2 x x x 1\n\nG 2X2 x x x 1\nB 2X2 x x x 1\nY 2X2 x x x 1\n"));
+        }
+
+        [Fact]
         public void OtherTypesWriteNothing()
         {
             foreach (var type in new[] { "D", "DB", "PB" })
