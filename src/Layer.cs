@@ -57,7 +57,7 @@ namespace Věž_z_Lega
                 {
                     if (!Segments[filledLayers][j])
                     {
-                        if (star) end = true;
+                        star = end = true;
                         /* Pamatujem si startovací pozici */
                         if (count == 0)
                             start = j;

@@ -31,6 +31,9 @@ namespace Věž_z_Lega
         {
             Assert.Equal("4 4 P\n1 1 1 R 2x4\n1 1 3 R 2x4\n2 1 1 R 2x4\n2 1 3 B 2x2\n2 3 3 B 2x2\n3 1 1 B 2x2\n3 1 3 B 2x2\n",
                 Build("4 4 P\nR 4X2 x x x 3\nB 2X2 x x x 4\n"));
+            // volná políčka po obou stranách vyšší kostky z předchozí řady nejsou jedna mezera
+            Assert.Equal("4 3 P\n1 1 1 R 1x1\n1 1 2 B 1x2\n1 1 3 G 1x1\n1 1 4 G 1x1\n",
+                Build("4 3 P\nR 1X1 x x x 1\nB 1X2 x x x 1\nG 1X1 x x x 2\nY 2X2 x x x 1\n"));
         }
 
         [Fact]
