@@ -36,7 +36,8 @@ namespace Věž_z_Lega
             {
                 System.Windows.MessageBox.Show("Žádná složka nebyla vybrána. Program bude nyní ukončen.");
             }
-            this.Close();
+            // okno se zavře až poté, co ho aplikace zobrazí
+            this.Dispatcher.BeginInvoke(new Action(this.Close));
         }
     }
 }
