@@ -45,13 +45,12 @@ namespace Věž_z_Lega
             bool end = false;
             int start = -1;
 
-            int lay = filledLayers;
             /* Procházi vrstvu */
             for (int j = 0; j < X; j++)
             {
                 if (Segments[filledLayers][j] && !star)
                     star = true;
-                else if (Segments[filledLayers][j] && star != false && end)
+                else if (Segments[filledLayers][j] && star && end)
                     break;
                 else
                 {
@@ -67,9 +66,9 @@ namespace Věž_z_Lega
             }
 
             // pokud se tam vejde
-            if (count >= cube.X && lay + cube.Y < Y+1)
+            if (count >= cube.X && filledLayers + cube.Y < Y+1)
             {
-                return new Tuple<bool, int[]>(true, new int [] { count - cube.X, lay, start });
+                return new Tuple<bool, int[]>(true, new int [] { count - cube.X, filledLayers, start });
             }
             // vrať volnou šířku i hloubku
             else
@@ -80,10 +79,6 @@ namespace Věž_z_Lega
 
         public List<LayerState> PlaceCube(Cube cube, int x, int y)
         {
-            // urči menší z X a Y rozměru a větší z X a Y rozměru
-            int small = cube.X > cube.Y ? cube.Y : cube.X;
-            int big = cube.X > cube.Y ? cube.X : cube.Y;
-
             // přemístí se do pozice
             Cubes.Add(cube.PlaceCube(x, y));
 
