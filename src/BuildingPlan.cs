@@ -87,13 +87,13 @@ namespace Věž_z_Lega
 
                         foreach (var cube in cubes.Where(c => c.Count > 0))
                         {
-                            Tuple<bool, int[]> temp = layers.Last().TryPlaceP(cube.ToCube());
+                            Tuple<bool, int[]> placeResult = layers.Last().TryPlaceP(cube.ToCube());
                             // pokud je true, byla tam možnost umístit danou kostku
                             // se zadanými rozměry
-                            if (temp.Item1)
+                            if (placeResult.Item1)
                             {
                                 // uložíme kostku a měříme, kdyby konstrukce byla hotová
-                                var result = layers.Last().PlaceCube(cube.ToCube(), temp.Item2[1], temp.Item2[2]);
+                                var result = layers.Last().PlaceCube(cube.ToCube(), placeResult.Item2[1], placeResult.Item2[2]);
                                 cube.Count--;
                                 // pokud je to hotové a je to pyramida - skončím
                                 if (result.Contains(LayerState.OK_P))
@@ -103,7 +103,7 @@ namespace Věž_z_Lega
                                 /* Jinak se zbytek řady doplní vhodnou kostkou */
                                 else
                                 {
-                                    int res = placeCorrectCube(temp.Item2[0], int.MaxValue);
+                                    int res = placeCorrectCube(placeResult.Item2[0], int.MaxValue);
                                     if (res == -1)
                                         shouldProceed = false;
                                     if (res == 1)
@@ -114,7 +114,7 @@ namespace Věž_z_Lega
                             else
                             {
                                 // do volné šířky i hloubky
-                                int res = placeCorrectCube(temp.Item2[0], temp.Item2[1]);
+                                int res = placeCorrectCube(placeResult.Item2[0], placeResult.Item2[1]);
                                 if (res == -1)
                                     shouldProceed = false;
                                 if (res == 1)
